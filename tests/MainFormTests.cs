@@ -116,8 +116,7 @@ namespace QRCodeTools.Tests
 
         static void UseCameras(params Bitmap[] pictures)
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
+            string dir = Ui.NewFolder();
             for (int i = 0; i < pictures.Length; i++) pictures[i].Save(Path.Combine(dir, i + ".png"));
             Environment.SetEnvironmentVariable("USBCAMERA_DIR", dir);
         }
@@ -144,8 +143,7 @@ namespace QRCodeTools.Tests
         [Fact]
         public void J7_AboutOpensTheBlogWithExplorer()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
+            string dir = Ui.NewFolder();
             string explorer = Path.Combine(dir, "explorer.exe"), opened = Path.Combine(dir, "opened");
             File.WriteAllText(explorer, "#!/bin/sh\necho \"$*\" > " + opened + "\n");
             Process.Start("chmod", "+x " + explorer).WaitForExit();

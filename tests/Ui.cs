@@ -62,6 +62,8 @@ namespace QRCodeTools.Tests
             return image;
         }
 
+        public static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+
         public static void ToClipboard(Bitmap image)
         {
             string file = Path.GetTempFileName();
