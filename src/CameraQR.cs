@@ -36,6 +36,10 @@ namespace QRCodeTools
         /// </summary>
         private ManualResetEvent OpenSettingEvent = new ManualResetEvent(true);
         /// <summary>
+        /// 摄像头占用锁，取帧与切换、释放摄像头互斥
+        /// </summary>
+        private readonly object CameraLock = new object();
+        /// <summary>
         /// 是否仍然扫描
         /// </summary>
         public bool Scanning = true;
@@ -61,7 +65,11 @@ namespace QRCodeTools
             {
                 while (Scanning)
                 {
-                    GetBmp = cam.GetBitmap();
+                    lock (CameraLock)
+                    {
+                        if (!Scanning) break;
+                        GetBmp = cam.GetBitmap();
+                    }
                     OnCameraCapture?.Invoke(GetBmp);
                     Thread.Sleep(UpdateFrame);
                     OpenSettingEvent.WaitOne();
@@ -87,7 +95,7 @@ namespace QRCodeTools
                 Bitmap bitmap = new Bitmap((PicVideo.Width), (PicVideo.Height));
                 Graphics g = Graphics.FromImage(bitmap);
                 Font font = new Font(SystemFonts.DefaultFont.FontFamily, 15f, FontStyle.Regular);
-                Rectangle rectangle = new Rectangle(PicVideo.Location, PicVideo.Size);
+                Rectangle rectangle = new Rectangle(Point.Empty, PicVideo.Size);
                 g.DrawString("尚未发现可用摄像头，请安装后重新打开本窗口", font, Brushes.Red, rectangle, format);
                 font.Dispose();
                 g.Dispose();
@@ -104,7 +112,8 @@ namespace QRCodeTools
         private void CameraQR_FormClosing(object sender, FormClosingEventArgs e)
         {
             Scanning = false;
-            cam.Release();
+            lock (CameraLock)
+                cam.Release();
             BtnCameraQR.Enabled = true;
         }
 
@@ -126,13 +135,16 @@ namespace QRCodeTools
         {
             _scanSet.UseCameraIndex = cbSelect.SelectedIndex;
             OpenSettingEvent.Reset();
-            //destory
-            cam.Stop();
-            cam?.Release();
-            //recreate
-            cam = new UsbCamera(_scanSet.UseCameraIndex, PicVideo.ClientSize);
-            cam.SetPreviewControl(PicVideo.Handle, PicVideo.ClientSize);
-            cam.Start();
+            lock (CameraLock)
+            {
+                //destory
+                cam.Stop();
+                cam?.Release();
+                //recreate
+                cam = new UsbCamera(_scanSet.UseCameraIndex, PicVideo.ClientSize);
+                cam.SetPreviewControl(PicVideo.Handle, PicVideo.ClientSize);
+                cam.Start();
+            }
             OpenSettingEvent.Set();
             Text = $"摄像头-{cbSelect.SelectedItem}";
         }

@@ -183,13 +183,14 @@ namespace QRCodeTools
         /// </summary>
         private void BtnParseClipboardQRCode_Click(object sender, EventArgs e)
         {
-            Image? img = Clipboard.GetImage();
+            using Image? img = Clipboard.GetImage();
             if (img is null)
             {
                 this.TxtQRCodeParseResult.Text = "<剪贴板中没图片!>";
                 return;
             }
-            Result[]? ss = QRCodeHelper.ParseQRCode(new Bitmap(img));
+            using Bitmap bitmap = new Bitmap(img);
+            Result[]? ss = QRCodeHelper.ParseQRCode(bitmap);
             if (ss is null)
             {
                 this.TxtQRCodeParseResult.Text = "<没解析到二维码!>";

@@ -115,6 +115,7 @@ namespace QRCodeTools
                 this.Width = sc.RawBounds.Width;
                 this.Height = sc.RawBounds.Height;
                 //截图更新
+                CurrScreenImage?.Dispose();
                 CurrScreenImage = new Bitmap(sc.RawBounds.Width, sc.RawBounds.Height);
                 using (Graphics g = Graphics.FromImage(CurrScreenImage))
                 {
@@ -122,6 +123,7 @@ namespace QRCodeTools
                     g.CopyFromScreen(sc.RawBounds.Location, Point.Empty, CurrScreenImage.Size);
                 }
                 OnScreenCapture?.Invoke(CurrScreenImage);
+                ScreenCaptureImage.Image?.Dispose();
                 ScreenCaptureImage.Image = ImageHelper.CompressImage(CurrScreenImage, Width, Height);
                 this.ResumeLayout();
                 Task.Delay(100).ContinueWith(RestoreOpacity);
@@ -130,6 +132,9 @@ namespace QRCodeTools
 
         private void ScreenCaptureForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            //只拦截用户关闭，程序退出或系统关机时照常关闭
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             EndCapture();
         }

@@ -27,7 +27,9 @@ namespace QRCodeTools
             read.Wait();
             if (xclip.ExitCode != 0 || png.Length == 0) return null;
             png.Position = 0;
-            return Image.FromStream(png);
+            // xclip's own selection answers every target with its data, which may be text.
+            try { return Image.FromStream(png); }
+            catch (ArgumentException) { return null; }
         }
 
         public static void SetDataObject(object data, bool copy)
