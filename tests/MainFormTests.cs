@@ -34,7 +34,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J1_StartsWithTwoTabsAndFourButtons()
+        public void StartsWithTwoTabsAndFourButtons()
         {
             MainForm form = Open();
             Assert.Equal("电脑屏幕摄像头二维码扫描", Ui.Run(() => form.Text));
@@ -42,27 +42,36 @@ namespace QRCodeTools.Tests
             Assert.Equal(4, Ui.Run(() => Ui.Find<TabPage>(form, "Tab_QRCodeParse").Controls.OfType<Button>().Count()));
         }
 
-        [Fact]
-        public void J2_ScreenScan_OneCodeShowsItsTextAndEndsTheOverlay()
+        /// <summary>
+        /// Mono maps a new overlay elsewhere first, and X carries its unpainted pixels along when it
+        /// moves onto the screen, so only later captures lie where the screen shows them.
+        /// </summary>
+        static ScreenCaptureForm PlaceOverlay(MainForm form)
         {
-            ShowOnScreen(Ui.QRImage("screen-one"));
+            Click(form, "BtnParseScreenQRCode");
+            ScreenCaptureForm overlay = Ui.Run(() => Application.OpenForms.OfType<ScreenCaptureForm>().Single());
+            Ui.Run(() => overlay.EndCapture());
+            return overlay;
+        }
+
+        [Fact]
+        public void ScreenScan_OneCodeShowsItsTextAndEndsTheOverlay()
+        {
             MainForm form = Open();
+            ScreenCaptureForm overlay = PlaceOverlay(form);
+            ShowOnScreen(Ui.QRImage("screen-one"));
             Ui.Run(() => Ui.Find<CheckBox>(form, "CBAutoCopyTxt").Checked = true);
             Click(form, "BtnParseScreenQRCode");
             Ui.WaitFor(() => Text(form) == "screen-one");
-            Assert.False(Ui.Run(() => Application.OpenForms.OfType<ScreenCaptureForm>().Single().Visible));
+            Assert.False(Ui.Run(() => overlay.Visible));
             Assert.Equal("screen-one", Ui.FromClipboard());
         }
 
         [Fact]
-        public void J2_ScreenScan_SeveralCodesGetAFrameAroundEachAndTheClickedOneIsShown()
+        public void ScreenScan_SeveralCodesGetAFrameAroundEachAndTheClickedOneIsShown()
         {
             MainForm form = Open();
-            // Mono maps a new overlay elsewhere first, and X carries its unpainted pixels along when
-            // it moves onto the screen, so only later captures lie where the screen shows them.
-            Click(form, "BtnParseScreenQRCode");
-            ScreenCaptureForm overlay = Ui.Run(() => Application.OpenForms.OfType<ScreenCaptureForm>().Single());
-            Ui.Run(() => overlay.EndCapture());
+            ScreenCaptureForm overlay = PlaceOverlay(form);
             ShowOnScreen(Ui.QRImage("code-A", "code-B"));
             Click(form, "BtnParseScreenQRCode");
             var frames = Ui.Run(() => overlay.SelectPanel.Controls.OfType<SelectRectangle<Result>>().ToArray());
@@ -81,7 +90,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J3_ClipboardScan_SeveralCodesAreNumbered()
+        public void ClipboardScan_SeveralCodesAreNumbered()
         {
             Ui.ToClipboard(Ui.QRImage("code-A", "code-B"));
             MainForm form = Open();
@@ -90,7 +99,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J4_CameraScan_OneShotClosesTheWindowAndAppendsTheCode()
+        public void CameraScan_OneShotClosesTheWindowAndAppendsTheCode()
         {
             UseCameras(Ui.QRImage("camera-one"));
             MainForm form = Open();
@@ -99,7 +108,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J4_CameraScan_ContinuousAppendsOnlyCodesNotInThePreviousFrame()
+        public void CameraScan_ContinuousAppendsOnlyCodesNotInThePreviousFrame()
         {
             UseCameras(Ui.QRImage(), Ui.QRImage("code-A"), Ui.QRImage("code-A", "code-B"));
             MainForm form = Open();
@@ -122,7 +131,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J5_CopyPutsTheTextOnTheClipboard()
+        public void CopyPutsTheTextOnTheClipboard()
         {
             MainForm form = Open();
             Ui.Run(() => Ui.Find<TextBox>(form, "TxtQRCodeParseResult").Text = "copied text");
@@ -131,7 +140,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J6_ClipboardSwitchScansAtStartAndBringsTheWindowBack()
+        public void ClipboardSwitchScansAtStartAndBringsTheWindowBack()
         {
             Ui.ToClipboard(Ui.QRImage("switch-one"));
             MainForm form = Open(" -CP ");
@@ -141,7 +150,7 @@ namespace QRCodeTools.Tests
         }
 
         [Fact]
-        public void J7_AboutOpensTheBlogWithExplorer()
+        public void AboutOpensTheBlogWithExplorer()
         {
             string dir = Ui.NewFolder();
             string explorer = Path.Combine(dir, "explorer.exe"), opened = Path.Combine(dir, "opened");
