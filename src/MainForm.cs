@@ -29,9 +29,9 @@ namespace QRCodeTools
             screenCaptureForm.OnEndCapture += this.MainForm_OnEndCapture;
             // With no arguments nothing happens and the window opens normally; otherwise it starts
             // hidden, and the arguments wait for Load.
-            this.MainForm_OnScreenCapture(args);
+            this.SetArgs(args);
         }
-        void MainForm_OnScreenCapture()
+        void HideWindow()
         {
             this.ShowInTaskbar = false;
             this.WindowState = FormWindowState.Minimized;
@@ -40,28 +40,27 @@ namespace QRCodeTools
         /// <summary>
         /// This restores the taskbar entry and the window state only; it never calls Show itself.
         /// </summary>
-        void MainForm_OnEndCapture()
+        void RestoreWindow()
         {
             this.ShowInTaskbar = true;
             this.WindowState = FormWindowState.Normal;
         }
-        void MainForm_OnScreenCapture(String[]? e)
+        void SetArgs(String[]? args)
         {
             // A null or empty array leaves args null, so TriggerArgs and ClearArgs do nothing.
-            if (e == null || e.Length == 0) return;
-            MainForm_OnScreenCapture();
-            this.args = e;
+            if (args == null || args.Length == 0) return;
+            HideWindow();
+            this.args = args;
         }
         void TriggerArgs()
         {
             if (this.args != null)
             {
-                var b = this.cmdParamsHandlerMgr.TriggerHandlers(this.args);
                 // When no registered switch matched, the hidden window is restored so the user is
                 // not left without a visible form.
-                if (!b)
+                if (!this.cmdParamsHandlerMgr.TriggerHandlers(this.args))
                 {
-                    this.MainForm_OnEndCapture();
+                    this.RestoreWindow();
                 }
             }
         }
@@ -73,7 +72,7 @@ namespace QRCodeTools
         {
             if (this.args != null)
             {
-                this.MainForm_OnEndCapture();
+                this.RestoreWindow();
             }
             this.args = null;
         }
@@ -118,18 +117,18 @@ namespace QRCodeTools
         /// </summary>
         private void MainForm_OnScreenCapture(System.Drawing.Bitmap imgQr)
         {
-            Result[]? ss = QRCodeHelper.ParseQRCode(imgQr);
+            Result[]? results = QRCodeHelper.ParseQRCode(imgQr);
             // Null means nothing decoded, so no sound is played and the overlay is left as it is.
-            if (ss == null) return;
+            if (results == null) return;
             sndPlayer.Play();
-            if (ss.Length == 1)
+            if (results.Length == 1)
             {
-                this.SelectRectangle_Selected(ss[0]);
+                this.SelectRectangle_Selected(results[0]);
                 return;
             }
             // With several codes, each one gets a clickable red frame on the overlay, and the user
             // picks one.
-            foreach (Result r in ss)
+            foreach (Result r in results)
             {
                 float x = r.ResultPoints[0].X,
                     y = r.ResultPoints[0].Y;
@@ -147,18 +146,18 @@ namespace QRCodeTools
                 int w = (int)二维码边距,
                     left = (int)左,
                     top = (int)上;
-                SelectRectangle<Result> bb = new(r)
+                SelectRectangle<Result> selectRectangle = new(r)
                 {
                     BorderColor = Color.Red,
                     BorderSize = 3,
                     BackColor = Color.Transparent,
                 };
                 // The border is added on both sides; in the example this gives 220 + 3 * 2 = 226.
-                bb.Width = bb.Height = w + bb.BorderSize * 2;
-                bb.Left = left;
-                bb.Top = top;
-                bb.Selected += this.SelectRectangle_Selected;
-                this.screenCaptureForm.SelectPanel.Controls.Add(bb);
+                selectRectangle.Width = selectRectangle.Height = w + selectRectangle.BorderSize * 2;
+                selectRectangle.Left = left;
+                selectRectangle.Top = top;
+                selectRectangle.Selected += this.SelectRectangle_Selected;
+                this.screenCaptureForm.SelectPanel.Controls.Add(selectRectangle);
             }
         }
         private ScanSet scanSet = new();
@@ -190,24 +189,24 @@ namespace QRCodeTools
                 return;
             }
             using Bitmap bitmap = new Bitmap(img);
-            Result[]? ss = QRCodeHelper.ParseQRCode(bitmap);
-            if (ss is null)
+            Result[]? results = QRCodeHelper.ParseQRCode(bitmap);
+            if (results is null)
             {
                 this.TxtQRCodeParseResult.Text = "<没解析到二维码!>";
                 return;
             }
             // One code is shown as plain text; several get numbered headers with a blank line
             // between them.
-            if (ss.Length == 1)
+            if (results.Length == 1)
             {
-                this.TxtQRCodeParseResult.Text = ss[0].Text;
+                this.TxtQRCodeParseResult.Text = results[0].Text;
                 return;
             }
             this.TxtQRCodeParseResult.Clear();
-            for (int i = 0; i < ss.Length; i++)
+            for (int i = 0; i < results.Length; i++)
             {
                 this.TxtQRCodeParseResult.AppendText("第" + (i + 1) + "个二维码:\r\n");
-                this.TxtQRCodeParseResult.AppendText(ss[i].Text + "\r\n\r\n");
+                this.TxtQRCodeParseResult.AppendText(results[i].Text + "\r\n\r\n");
             }
         }
         private void MainForm_Load(object sender, EventArgs e)
@@ -222,13 +221,13 @@ namespace QRCodeTools
         }
         private void BtnCameraQR_Click(object sender, EventArgs e)
         {
-            String[] ss = UsbCamera.FindDevices();
-            if (ss.Length == 0)
+            String[] cameras = UsbCamera.FindDevices();
+            if (cameras.Length == 0)
             {
                 MessageBox.Show("您的电脑中尚未安装摄像头！", "未安装摄像头", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            CameraQR cameraQR = new CameraQR(ss, this.scanSet);
+            CameraQR cameraQR = new CameraQR(cameras, this.scanSet);
             cameraQR.BtnCameraQR = this.BtnCameraQR;
             cameraQR.OnCameraCapture += (img) =>
             {
