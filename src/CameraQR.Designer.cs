@@ -29,7 +29,7 @@ namespace QRCodeTools
         private void InitializeComponent()
         {
             this.PicVideo = new System.Windows.Forms.PictureBox();
-            this.cbSingle = new System.Windows.Forms.CheckBox();
+            this.cbScanning = new System.Windows.Forms.CheckBox();
             this.cbSelect = new System.Windows.Forms.ComboBox();
             this.lbSelect = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.PicVideo)).BeginInit();
@@ -46,16 +46,16 @@ namespace QRCodeTools
             this.PicVideo.TabIndex = 0;
             this.PicVideo.TabStop = false;
             // 
-            // cbSingle
+            // cbScanning
             // 
-            this.cbSingle.AutoSize = true;
-            this.cbSingle.Location = new System.Drawing.Point(429, 14);
-            this.cbSingle.Name = "cbScanning";
-            this.cbSingle.Size = new System.Drawing.Size(108, 28);
-            this.cbSingle.TabIndex = 2;
-            this.cbSingle.Text = "连续扫码";
-            this.cbSingle.UseVisualStyleBackColor = true;
-            this.cbSingle.CheckedChanged += new System.EventHandler(this.cbSingle_CheckedChanged);
+            this.cbScanning.AutoSize = true;
+            this.cbScanning.Location = new System.Drawing.Point(429, 14);
+            this.cbScanning.Name = "cbScanning";
+            this.cbScanning.Size = new System.Drawing.Size(108, 28);
+            this.cbScanning.TabIndex = 2;
+            this.cbScanning.Text = "连续扫码";
+            this.cbScanning.UseVisualStyleBackColor = true;
+            this.cbScanning.CheckedChanged += new System.EventHandler(this.cbScanning_CheckedChanged);
             // 
             // cbSelect
             // 
@@ -84,7 +84,7 @@ namespace QRCodeTools
             this.ClientSize = new System.Drawing.Size(800, 591);
             this.Controls.Add(this.lbSelect);
             this.Controls.Add(this.cbSelect);
-            this.Controls.Add(this.cbSingle);
+            this.Controls.Add(this.cbScanning);
             this.Controls.Add(this.PicVideo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Margin = new System.Windows.Forms.Padding(4);
@@ -104,7 +104,7 @@ namespace QRCodeTools
         #endregion
 
         private System.Windows.Forms.PictureBox PicVideo;
-        private System.Windows.Forms.CheckBox cbSingle;
+        private System.Windows.Forms.CheckBox cbScanning;
         public System.Windows.Forms.ComboBox cbSelect;
         private System.Windows.Forms.Label lbSelect;
     }

@@ -26,7 +26,7 @@ namespace QRCodeTools
         /// <summary>
         /// 获取到的位图
         /// </summary>
-        private Bitmap GetBmp;
+        private Bitmap CurrBmp;
         /// <summary>
         /// 自定义图像显示委托
         /// </summary>
@@ -56,7 +56,7 @@ namespace QRCodeTools
         {
             InitializeComponent();
             _scanSet = scanSet;
-            cbSingle.Checked = _scanSet.Always;
+            cbScanning.Checked = _scanSet.Always;
             cbSelect.Items.AddRange(cameras);
             cbSelect.SelectedIndex = scanSet.UseCameraIndex;
             cbSelect.SelectedIndexChanged += CbSelect_SelectedIndexChanged;
@@ -68,9 +68,9 @@ namespace QRCodeTools
                     lock (CameraLock)
                     {
                         if (!Scanning) break;
-                        GetBmp = cam.GetBitmap();
+                        CurrBmp = cam.GetBitmap();
                     }
-                    OnCameraCapture?.Invoke(GetBmp);
+                    OnCameraCapture?.Invoke(CurrBmp);
                     Thread.Sleep(UpdateFrame);
                     OpenSettingEvent.WaitOne();
                 }
@@ -92,7 +92,7 @@ namespace QRCodeTools
             if (!Scanning)
             {
                 StringFormat format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                Bitmap bitmap = new Bitmap((PicVideo.Width), (PicVideo.Height));
+                Bitmap bitmap = new Bitmap(PicVideo.Width, PicVideo.Height);
                 Graphics g = Graphics.FromImage(bitmap);
                 Font font = new Font(SystemFonts.DefaultFont.FontFamily, 15f, FontStyle.Regular);
                 Rectangle rectangle = new Rectangle(Point.Empty, PicVideo.Size);
@@ -122,9 +122,9 @@ namespace QRCodeTools
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cbSingle_CheckedChanged(object sender, EventArgs e)
+        private void cbScanning_CheckedChanged(object sender, EventArgs e)
         {
-            _scanSet.Always = cbSingle.Checked;
+            _scanSet.Always = cbScanning.Checked;
         }
         /// <summary>
         /// 切换摄像头
