@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace QRCodeTools
 {
     /// <summary>
-    /// 屏幕捕获窗口，依赖于 <see cref="ScreenCapture"/> 类启动
+    /// 屏幕捕获窗口，依赖于 <see cref="MainForm"/> 类启动
     /// </summary>
     public partial class ScreenCaptureForm : Form
     {
